@@ -23,7 +23,7 @@ namespace Intel.DSA.CommonCore.Helpers
         //
         // Get a string date in an invariant format as required for custom established standards.
         //
-        public static String GetInvariantDateString(DateTime date)
+        public static String GetInvariantDateString(this DateTime date)
         {
             return date.ToString(Common.XML_DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -31,7 +31,7 @@ namespace Intel.DSA.CommonCore.Helpers
         //
         // Generate a date from a string that has been formatted by an invariant culture
         //
-        public static DateTime GetInvariantDate(String dateString)
+        public static DateTime GetInvariantDate(this String dateString)
         {
             return XmlConvert.ToDateTime(dateString, XML_DATE_FORMAT);
         }

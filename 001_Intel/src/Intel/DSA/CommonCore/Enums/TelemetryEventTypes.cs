@@ -1,0 +1,8 @@
+namespace Intel.DSA.CommonCore.Enums
+{
+    public enum TelemetryEventTypes
+    {
+        Info,
+        Exception
+    }
+}

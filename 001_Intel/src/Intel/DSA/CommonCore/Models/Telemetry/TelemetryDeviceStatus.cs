@@ -1,0 +1,8 @@
+namespace Intel.DSA.CommonCore.Models.Telemetry
+{
+    public enum TelemetryDeviceStatus
+    {
+        Connected,
+        Disconnected
+    }
+}
