@@ -1,6 +1,9 @@
+using AnalyzerTask;
 using DSAServiceCore.Controllers;
+using Intel.SUR.Common;
 using Intel.SUR.Config;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 
@@ -25,8 +28,18 @@ namespace Example
                     await new DcaIntegrationController().GetAllHardwareInfo();
                     Console.WriteLine("snapshot written to " + Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Intel", "SUR", "IDSA", "dsa-snapshot.xml"));
                     return 0;
+                case "analyze" when args.Length == 4:
+                    // the SUR analyzer's part: create the task with no dependencies and execute it on the collector's data
+                    new OSSystemAnalyzerTask.OSSystemAnalyzerTask(new List<string>()).Execute(new AnalyzerTaskExecutionOptions
+                    {
+                        CollectorDataLocation = args[1],
+                        IdcDatabaseFilename = args[2],
+                        SystemGuid = args[3],
+                        Logger = new SvcLogger()
+                    });
+                    return 0;
                 default:
-                    Console.Error.WriteLine("usage: folders | snapshot");
+                    Console.Error.WriteLine("usage: folders | snapshot | analyze <collectorDataFolder> <idcDatabase> <systemGuid>");
                     return 2;
             }
         }
