@@ -9,7 +9,7 @@ namespace DSACoreInterop
 {
     public class DeviceEnumerator
     {
-        public const string DevicesFileVariable = "DSA_DEVICES_FILE";
+        private const string DevicesFileVariable = "DSA_DEVICES_FILE";
 
         public List<Device> EnumerateDevices(List<Exception> exceptions)
         {
