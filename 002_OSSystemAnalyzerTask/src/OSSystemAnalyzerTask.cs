@@ -115,7 +115,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split(keyValueColonSeparator)[0];
-                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator)[1];
+                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator, 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
@@ -142,7 +142,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split(keyValueColonSeparator)[0];
-                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator)[1];
+                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator, 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
@@ -204,7 +204,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split(keyValueColonSeparator)[0];
-                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator)[1];
+                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator, 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
@@ -231,7 +231,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split(keyValueColonSeparator)[0];
-                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator)[1];
+                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator, 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
@@ -259,7 +259,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split(keyValueColonSeparator)[0];
-                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator)[1];
+                                    newrow[ValueColumn] = arr[i].Split(keyValueColonSeparator, 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
@@ -290,7 +290,7 @@ namespace OSSystemAnalyzerTask
                                 if (arr[i].Split('=').Length > 1)
                                 {
                                     newrow[Attr2Column] = arr[i].Split('=')[0];
-                                    newrow[ValueColumn] = arr[i].Split('=')[1];
+                                    newrow[ValueColumn] = arr[i].Split('=', 2)[1];
                                 }
                                 else
                                     newrow[ValueColumn] = arr[i];
