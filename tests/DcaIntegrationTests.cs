@@ -101,7 +101,7 @@ namespace Tests
             Assert.Equal("FB:Err:InvalidOperationException", bridge.ExceptionType);
             Assert.Equal(new string('x', 97) + "...", bridge.Message);
             Assert.Equal("SV:Inf:Exception", info.ExceptionType);
-            Assert.Equal("Err:Exception", error.ExceptionType);
+            Assert.Equal("SV:Err:Exception", error.ExceptionType);
             Assert.Equal("short", error.Message);
         }
     }

@@ -77,20 +77,23 @@ namespace DSAServiceCore.Controllers.Computer
         }
         private List<MutableDevice> GetDevices_HardwareDetection()
         {
-            EnumerateDevices();
+            lock (_enumerateLock)
+            { // one scan at a time: both scans load the same device objects and fill the drivers' error bag
+                EnumerateDevices();
 
-            // now, trim the list down to only the included hardware IDs
-            List<MutableDevice> includedDevices = _devices.Where(d => IncludeDevice(d)).ToList();
+                // now, trim the list down to only the included hardware IDs
+                List<MutableDevice> includedDevices = _devices.Where(d => IncludeDevice(d)).ToList();
 
-            Parallel.ForEach(includedDevices, device =>
-            {
-                FinishLoadingInteropData(device);
-            });
+                Parallel.ForEach(includedDevices, device =>
+                {
+                    FinishLoadingInteropData(device);
+                });
 
-            // go extract driver data
-            _getDrivers(includedDevices);
+                // go extract driver data
+                _getDrivers(includedDevices);
 
-            return includedDevices;
+                return includedDevices;
+            }
         }
 
         private Task<List<MutableDevice>> GetStorageDevices_HardwareDetectionAsync(bool isWindows7)
@@ -109,20 +112,23 @@ namespace DSAServiceCore.Controllers.Computer
         }
         private List<MutableDevice> GetStorageDevices_HardwareDetection(Func<MutableDevice, bool> deviceTest)
         {
-            EnumerateDevices();
+            lock (_enumerateLock)
+            { // one scan at a time: both scans load the same device objects and fill the drivers' error bag
+                EnumerateDevices();
 
-            // now, trim the list down to only the included hardware IDs
-            List<MutableDevice> includedDevices = _devices.Where(d => deviceTest(d)).ToList();
+                // now, trim the list down to only the included hardware IDs
+                List<MutableDevice> includedDevices = _devices.Where(d => deviceTest(d)).ToList();
 
-            Parallel.ForEach(includedDevices, device =>
-            {
-                FinishLoadingInteropData(device);
-            });
+                Parallel.ForEach(includedDevices, device =>
+                {
+                    FinishLoadingInteropData(device);
+                });
 
-            // go extract driver data
-            _getDrivers(includedDevices);
+                // go extract driver data
+                _getDrivers(includedDevices);
 
-            return includedDevices;
+                return includedDevices;
+            }
         }
 
         private void EnumerateDevices()
@@ -133,6 +139,10 @@ namespace DSAServiceCore.Controllers.Computer
                 {
                     var exceptions = new List<Exception>();
                     _devices = DevicesSource.EnumerateDevices(exceptions);
+                    foreach (var exception in exceptions)
+                    {
+                        Logging.TraceError("Exception from EnumerateDevices", exception, GetType());
+                    }
                 }
             }
         }

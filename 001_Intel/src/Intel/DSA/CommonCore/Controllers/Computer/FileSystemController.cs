@@ -1,4 +1,7 @@
 using System.IO;
+using System.Runtime.Versioning;
+using System.Security.AccessControl;
+using System.Security.Principal;
 
 namespace Intel.DSA.CommonCore.Controllers.Computer
 {
@@ -24,9 +27,22 @@ namespace Intel.DSA.CommonCore.Controllers.Computer
             Directory.CreateDirectory(path);
         }
 
+        [UnsupportedOSPlatform("windows")]
         public void SetUnixFileMode(string path, UnixFileMode mode)
         {
             File.SetUnixFileMode(path, mode);
+        }
+
+        // grants full control of the directory and what it holds; onlyThis drops every other right, the inherited ones too
+        [SupportedOSPlatform("windows")]
+        public void SetFullControl(string path, IdentityReference identity, bool onlyThis)
+        {
+            var directory = new DirectoryInfo(path);
+            DirectorySecurity security = onlyThis ? new DirectorySecurity() : directory.GetAccessControl();
+            security.SetAccessRuleProtection(onlyThis, false);
+            security.AddAccessRule(new FileSystemAccessRule(identity, FileSystemRights.FullControl,
+                InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
+            directory.SetAccessControl(security);
         }
     }
 }

@@ -1,6 +1,8 @@
 using Intel.DSA.CommonCore.Enums;
 using Intel.DSA.CommonCore.Interfaces;
+using System;
 using System.IO;
+using System.Security.Principal;
 
 namespace Intel.DSA.CommonCore.Controllers.Computer
 {
@@ -61,7 +63,14 @@ namespace Intel.DSA.CommonCore.Controllers.Computer
                 return false;
             }
 
-            _fileSystem.SetUnixFileMode(path, mode);
+            if (OperatingSystem.IsWindows())
+            { // Windows has no Unix modes: the same rights as an access list, for the running account alone or for everyone
+                _fileSystem.SetFullControl(path, mode == OwnerOnly ? WindowsIdentity.GetCurrent().User : new SecurityIdentifier(WellKnownSidType.WorldSid, null), mode == OwnerOnly);
+            }
+            else
+            {
+                _fileSystem.SetUnixFileMode(path, mode);
+            }
             return true;
         }
     }

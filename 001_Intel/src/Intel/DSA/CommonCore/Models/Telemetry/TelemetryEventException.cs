@@ -78,7 +78,7 @@ namespace Intel.DSA.CommonCore.Models.Telemetry
       {
         source = "FB:";
       }
-      else if (eventType == TelemetryEventTypes.Info)
+      else
       {
         source = "SV:";
       }
