@@ -74,7 +74,6 @@ namespace OSSystemAnalyzerTask
                 //Calculate and create interval(start and end time in utc and local)
                 string createInterval = "create view analysis_interval\r\n                                                    as\r\n                                                    select distinct \r\n                                                    \tdatetime(a.interval_start_utc) as interval_start_utc,\r\n                                                    \tdatetime(a.interval_end_utc) as interval_end_utc,\r\n                                                    \tdatetime(b.open_time_local) as interval_start_local,\r\n                                                    \tdatetime(c.close_time_local) as interval_end_local\r\n                                                    from\r\n                                                    (\r\n                                                    \tselect\r\n                                                    \t\tmin( open_time_utc ) as interval_start_utc,\r\n                                                    \t\tmax( close_time_utc ) as interval_end_utc\r\n                                                    \tfrom\t\r\n                                                    \t\ttmp_all_session_ids \r\n                                                    ) a\r\n                                                    inner join\t\r\n                                                    \ttmp_all_session_ids b\r\n                                                    on\r\n                                                    \ta.interval_start_utc = b.open_time_utc\r\n                                                    inner join\t\r\n                                                    \ttmp_all_session_ids c\r\n                                                    on\r\n                                                    \ta.interval_end_utc = c.close_time_utc\r\n                                                    limit 1";
                 dbQueryEngine.RunQuery(createInterval, null);
-                DataTable outputData = new DataTable();
 
                 string DisQuery = "select distinct strftime('" + CommonHelper.SqlQueryTimestampFormat + "',e.interval_start_utc) as interval_start_utc,\r\n                                                                strftime('" + CommonHelper.SqlQueryTimestampFormat + "',e.interval_end_utc) as interval_end_utc,\r\n                                                                strftime('" + CommonHelper.SqlQueryTimestampFormat + "',e.interval_start_local) as interval_start_local,\r\n                                                                strftime('" + CommonHelper.SqlQueryTimestampFormat + "',e.interval_end_local) as interval_end_local,\r\n                                            b.input_description, c.value \r\n                                         from \r\n                                            IDC_DATABASE.input_libraries a \r\n                                         inner join \r\n                                            IDC_DATABASE.inputs b \r\n                                         on \r\n                                            a.ID_INPUT_LIBRARY = b.ID_INPUT_LIBRARY \r\n                                         and \r\n                                            a.session_id=b.session_id \r\n                                         inner join \r\n                                            IDC_DATABASE.counters_STRING_TIME_DATA c \r\n                                         on \r\n                                            b.ID_INPUT = c.ID_INPUT \r\n                                         and \r\n                                            b.session_id = c.session_id\r\n                                         inner join\r\n                                            valid_Session_ids d\r\n                                         on\r\n                                            d.session_id=b.session_id\r\n                                         cross join\r\n                                            analysis_interval e  \r\n                                         where b.input_description in ('OS:QUERY::DISKS::', 'OS:QUERY::MOTHERBOARD::')";
 
@@ -86,7 +85,7 @@ namespace OSSystemAnalyzerTask
 
                 try
                 {
-                    outputData = dbQueryEngine.RetrieveTableData(DisQuery);
+                    DataTable outputData = dbQueryEngine.RetrieveTableData(DisQuery);
 
                     DataTable outputTable1 = new DataTable();
                     outputTable1.Columns.Add(IntervalStartUtcColumn);
@@ -101,7 +100,7 @@ namespace OSSystemAnalyzerTask
                     {
                         if (dr.ItemArray[4].ToString() == "OS:QUERY::MOTHERBOARD::")
                         {
-                            string[] arr = dr.ItemArray[5].ToString().Split((char)DELIMITER_CHAR);
+                            string[] arr = dr.ItemArray[5].ToString().Split(DELIMITER_CHAR);
 
                             for (int i = 0; i < arr.Length; i++)
                             {
@@ -125,7 +124,7 @@ namespace OSSystemAnalyzerTask
                         }
                         else if (dr.ItemArray[4].ToString() == "OS:QUERY::DISKS::")
                         {
-                            string[] arr = dr.ItemArray[5].ToString().Split((char)DELIMITER_CHAR);
+                            string[] arr = dr.ItemArray[5].ToString().Split(DELIMITER_CHAR);
                             int iIndex = 0;
                             string prefix = "DISK";
                             for (int i = 0; i < arr.Length; i++)
@@ -167,8 +166,7 @@ namespace OSSystemAnalyzerTask
 
                 try
                 {
-                    DataTable outputData2 = new DataTable();
-                    outputData2 = dbQueryEngine.RetrieveTableData(GenericQuery);
+                    DataTable outputData2 = dbQueryEngine.RetrieveTableData(GenericQuery);
                     DataTable outputTable2 = new DataTable();
                     outputTable2.Columns.Add(IntervalStartUtcColumn);
                     outputTable2.Columns.Add(IntervalEndUtcColumn);
@@ -186,12 +184,12 @@ namespace OSSystemAnalyzerTask
                     {
                         if (dr.ItemArray[4].ToString() == "OS:QUERY::DISK_STATUS::")
                         {
-                            string[] arr = dr.ItemArray[5].ToString().Split((char)DELIMITER_CHAR);
+                            string[] arr = dr.ItemArray[5].ToString().Split(DELIMITER_CHAR);
                             string prefix = "OS:QUERY::DISK_STATUS::";
 
                             for (int i = 0; i < arr.Length; i++)
                             {
-                                if (arr[i].Split(keyValueColonSeparator)[0].ToString() == "Caption")
+                                if (arr[i].Split(keyValueColonSeparator)[0] == "Caption")
                                     iDiskIndex++;
 
                                 DataRow newrow = outputTable2.NewRow();
@@ -212,9 +210,9 @@ namespace OSSystemAnalyzerTask
 
                             }
                         }
-                        else if (dr.ItemArray[4].ToString().ToString() == "OS:QUERY::MEM_CHIPS::")
+                        else if (dr.ItemArray[4].ToString() == "OS:QUERY::MEM_CHIPS::")
                         {
-                            string[] arr = dr.ItemArray[5].ToString().Split((char)DELIMITER_CHAR);
+                            string[] arr = dr.ItemArray[5].ToString().Split(DELIMITER_CHAR);
                             string prefix = "OS:QUERY::MEM_CHIPS::";
 
                             for (int i = 0; i < arr.Length; i++)
@@ -241,12 +239,12 @@ namespace OSSystemAnalyzerTask
                         }
                         else if (dr.ItemArray[4].ToString() == "OS:QUERY::DISK_PARTITION::")
                         {
-                            string[] arr = dr.ItemArray[5].ToString().Split((char)DELIMITER_CHAR);
+                            string[] arr = dr.ItemArray[5].ToString().Split(DELIMITER_CHAR);
                             string prefix = "OS:QUERY::DISK_PARTITION::";
 
                             for (int i = 0; i < arr.Length; i++)
                             {
-                                if (arr[i].Split(keyValueColonSeparator)[0].ToString() == "BootPartition")
+                                if (arr[i].Split(keyValueColonSeparator)[0] == "BootPartition")
                                     iProcessIndex++;
 
                                 DataRow newrow = outputTable2.NewRow();
@@ -278,7 +276,7 @@ namespace OSSystemAnalyzerTask
                                 }
                             }
 
-                            string[] arr = charArrString.Split((char)DELIMITER_CHAR);
+                            string[] arr = charArrString.Split(DELIMITER_CHAR);
                             for (int i = 0; i < arr.Length; i++)
                             {
                                 DataRow newrow = outputTable2.NewRow();
