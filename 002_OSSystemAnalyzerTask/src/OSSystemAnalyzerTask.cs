@@ -176,7 +176,7 @@ namespace OSSystemAnalyzerTask
                     outputTable2.Columns.Add(Attr2Column);
                     outputTable2.Columns.Add(ValueColumn);
 
-                    int iProcessIndex = 0;
+                    int iPartitionIndex = 0;
                     int iDiskIndex = 0;
                     int iChipIndex = 0;
 
@@ -245,14 +245,14 @@ namespace OSSystemAnalyzerTask
                             for (int i = 0; i < arr.Length; i++)
                             {
                                 if (arr[i].Split(keyValueColonSeparator)[0] == "BootPartition")
-                                    iProcessIndex++;
+                                    iPartitionIndex++;
 
                                 DataRow newrow = outputTable2.NewRow();
                                 newrow[IntervalStartUtcColumn] = dr[IntervalStartUtcColumn];
                                 newrow[IntervalEndUtcColumn] = dr[IntervalEndUtcColumn];
                                 newrow[IntervalStartLocalColumn] = dr[IntervalStartLocalColumn];
                                 newrow[IntervalEndLocalColumn] = dr[IntervalEndLocalColumn];
-                                newrow[Attr1Column] = prefix + iProcessIndex.ToString();
+                                newrow[Attr1Column] = prefix + iPartitionIndex.ToString();
 
                                 if (arr[i].Split(keyValueColonSeparator).Length > 1)
                                 {
