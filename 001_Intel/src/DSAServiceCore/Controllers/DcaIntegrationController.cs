@@ -2,6 +2,7 @@ using DSAServiceCore.Controllers.Computer;
 using DSAServiceCore.Models;
 using Intel.DSA.CommonCore;
 using Intel.DSA.CommonCore.Controllers.Network;
+using Intel.DSA.CommonCore.Helpers;
 using Intel.DSA.CommonCore.Models.Telemetry;
 using Intel.DSA.CommonCore.Rules.Controllers.Computer;
 using System;
@@ -73,7 +74,7 @@ namespace DSAServiceCore.Controllers
                         Description = driver.Description,
                         Manufacturer = driver.Manufacturer,
                         Version = driver.Version?.ToString(),
-                        ReleaseDate = driver.ReleaseDate.ToString("M/d/yyyy"), // consistent with general formatting used in this application
+                        ReleaseDate = driver.ReleaseDate.ToString(Common.XML_DATE_FORMAT), // consistent with general formatting used in this application
                         DriverStatus = (uint)(driver.IsInstalled ? TelemertryDriverStatus.Installed : TelemertryDriverStatus.Available),
                     };
 
